@@ -294,6 +294,11 @@ public partial class ApplicationManager : MonoBehaviour {
 
 	public float fltNitroPowerBoostX = 3;
 	
+	[System.Serializable]
+	public class clsTerrainObjects {
+		public GameObject TerrainObject;
+	}
+
 	public ApplicationManager.clsTerrainObjects[] TerrainObjectsHighway;
 	
 	public ApplicationManager.clsTerrainObjects[] TerrainObjectsDesert;

@@ -99,6 +99,57 @@ public partial class ApplicationManager : MonoBehaviour
         gobVehicleSound.audio.Stop();
     }
 
+    private void SetRaceDefaults()
+    {
+        intRaceState = 0;
+        fltSpeed = 0f;
+        intDistance = 0;
+        fltTime = 0f;
+        intMoney = 0;
+        intFuel = intRechargeOfFuel;
+        intShield = intRechargeOfShield;
+        intAmmo = intRechargeOfAmmo;
+        fltNitroTimer = 0f;
+        blnFriendIsActive = false;
+        fltFriendTimer = 0f;
+        gobhlcp.transform.position = new Vector3(gobhlcp.transform.position.x, fltHelicopterY, gobhlcp.transform.position.z);
+        gobwpblt.renderer.material.mainTexture = RaceBullet;
+        ApplyTextureByTag("Exhaust", RaceExhaust);
+        fltLetRaceEndInXSeconds = 0f;
+        fltSpeedAtRaceEnd = 0f;
+        blnRaceEndWithWin = false;
+        intRaceEndStyle = 0;
+        Time.timeScale = 1f;
+
+        if (intTrack == 1)
+            intTrackLength = Track1Length;
+        else if (intTrack == 2)
+            intTrackLength = Track2Length;
+        else if (intTrack == 3)
+            intTrackLength = Track3Length;
+        else
+            intTrackLength = Track4Length;
+
+        GetVehicleInfo();
+
+        // a mile is two 72 long track pieces; the road moves fltSpeed / 1000 of its length a second
+        fltTrackLengthTime = intTrackLength * 144f / (fltVehicleTopSpeed / 1000f * gobrd.transform.localScale.y) * 1.5f;
+        intPlayerHighScore = PlayerHighScore(true, intPlayer, intTrack, intVehicle, 0);
+
+        SetTrack(1, false, false, false, false);
+        gobtrc1.transform.position = new Vector3(gobtrc1.transform.position.x, gobtrc1.transform.position.y, -36f);
+        SetTrack(2, true, true, false, false);
+
+        gobaudioraceresulo.audio.Stop();
+        gobaudioraceresuwo.audio.Stop();
+        gobaudioracedlevlwarn.audio.Stop();
+        gobaudioroadobjntro.audio.Stop();
+        gobaudioracevhclhlcsnd.audio.Stop();
+        blnSoundOfWarningIsPaused = false;
+        blnSoundOfNitroIsPaused = false;
+        blnSoundOfHelicopterIsPaused = false;
+    }
+
     private float GetVehicleTopSpeed()
     {
         if (intVehicle == 1)
@@ -197,6 +248,68 @@ public partial class ApplicationManager : MonoBehaviour
             {
                 fltFriendTimer = fltFriendInOutTime - (fltFriendTimer - (fltFriendTime - fltFriendInOutTime));
             }
+        }
+    }
+
+    public static void OnTriggerHandler(string strTag)
+    {
+        if (strTag == "Coin" || strTag == "FriendCoin")
+        {
+            intMoney += intCoinValue;
+            gobaudioroadobjcoin.audio.Play();
+        }
+        else if (strTag == "Ammo")
+        {
+            intAmmo = intRechargeOfAmmo;
+            gobaudioroadobjam.audio.Play();
+        }
+        else if (strTag == "Fuel")
+        {
+            intFuel = intRechargeOfFuel;
+            gobaudioroadobjfuel.audio.Play();
+            PlayWarningSound(false);
+        }
+        else if (strTag == "Shield")
+        {
+            intShield = intRechargeOfShield;
+            gobaudioroadobjshld.audio.Play();
+            PlayWarningSound(false);
+        }
+        else if (strTag == "Nitro")
+        {
+            fltNitroTimer = fltNitroDuration;
+            gobaudioroadobjntro.audio.Play();
+        }
+        else if (strTag == "Friend")
+        {
+            SetFriendActiveNow();
+            gobaudioroadobjfrnd.audio.Play();
+        }
+        else if (strTag == "Hazard" || strTag == "Bike" || strTag == "Car")
+        {
+            if (strTag == "Hazard")
+            {
+                intShield -= intDamageByHazard;
+                gobaudioroadobjhzrd.audio.Play();
+            }
+            else if (strTag == "Bike")
+            {
+                intShield -= intDamageByBike;
+                gobaudioroadobjbk.audio.Play();
+            }
+            else
+            {
+                intShield -= intDamageByCar;
+                gobaudioroadobjcr.audio.Play();
+            }
+
+            blnShakeCam = true;
+
+            if (intShield <= intSuperDangerLevel)
+                PlayWarningSound(true);
+
+            if (intShield <= 0)
+                LetRaceEnd(false, 4);
         }
     }
 
@@ -546,6 +659,38 @@ public partial class ApplicationManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Starts the end of the race: the car stops in fltLetRaceEndInXSeconds, then Update shows the result
+    /// </summary>
+    public static void LetRaceEnd(bool blnWin, int intStyle)
+    {
+        // an end already under way stays as it is
+        if (fltLetRaceEndInXSeconds != 0f)
+            return;
+
+        fltLetRaceEndInXSeconds = 2f;
+        fltSpeedAtRaceEnd = fltSpeed;
+        blnRaceEndWithWin = blnWin;
+        intRaceEndStyle = intStyle;
+
+        fltMessageLineTimer = 0f;
+        if (intStyle == 1)
+        {
+            strMessageLine1 = "Congratulations!";
+            strMessageLine2 = "You reached the finish!";
+        }
+        else
+        {
+            strMessageLine1 = "Sorry...";
+            if (intStyle == 2)
+                strMessageLine2 = "Your fuel is over!";
+            else if (intStyle == 3)
+                strMessageLine2 = "Your time is over!";
+            else
+                strMessageLine2 = "Your shield is gone!";
+        }
+    }
+
     private void SetTrack(int intTrackNo, bool blnSetHazards, bool blnSetVehicles, bool blnSetNitro, bool blnSetFriend)
     {
         string oTrack = "Track" + intTrackNo.ToString();
@@ -787,6 +932,32 @@ public partial class ApplicationManager : MonoBehaviour
         }
     }
 
+    private void SetVehicleSpeed(int intTrackNo, int intLaneNo, float fltVehicleSpeed)
+    {
+        if (intTrackNo == 1)
+        {
+            if (intLaneNo == 1)
+                fltTrack1Lane1Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 2)
+                fltTrack1Lane2Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 3)
+                fltTrack1Lane3Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 4)
+                fltTrack1Lane4Vehicle1Speed = fltVehicleSpeed;
+        }
+        else if (intTrackNo == 2)
+        {
+            if (intLaneNo == 1)
+                fltTrack2Lane1Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 2)
+                fltTrack2Lane2Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 3)
+                fltTrack2Lane3Vehicle1Speed = fltVehicleSpeed;
+            else if (intLaneNo == 4)
+                fltTrack2Lane4Vehicle1Speed = fltVehicleSpeed;
+        }
+    }
+
     /// <summary>
     /// It is in SetVehiclesSpeedForTrack()
     /// </summary>
@@ -843,5 +1014,19 @@ public partial class ApplicationManager : MonoBehaviour
         // for other positions the vehicle should not move
 
         return fltVehicleSpeed;
+    }
+
+    /// <summary>
+    /// The vehicle shows when SetTrack has turned on its parts
+    /// </summary>
+    private bool IsVehicleVisible(int intTrackNo, int intLaneNo)
+    {
+        foreach (Transform o in GameObject.Find("Track" + intTrackNo.ToString() + "Lane" + intLaneNo.ToString() + "Vehicle1").transform)
+        {
+            if (o.renderer && o.renderer.enabled)
+                return true;
+        }
+
+        return false;
     }
 }
