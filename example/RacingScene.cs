@@ -110,11 +110,11 @@ public static class RacingScene
 		Sound("AudioRaceBackgroundMusic", 30, true);
 		foreach (string strName in new[] { "AudioRaceCountdown1", "AudioRaceCountdown2", "AudioRaceCountdown3", "AudioRaceCountdownGo" })
 			Sound(strName, 1);
-		foreach (string strName in new[] { "AudioRaceVehicle1Sound", "AudioRaceVehicle2Sound", "AudioRaceVehicle3Sound", "AudioRaceVehicle4Sound", "AudioRaceVehicleHelicopterSound" })
+		foreach (string strName in new[] { "AudioRaceVehicle1Sound", "AudioRaceVehicle2Sound", "AudioRaceVehicle3Sound", "AudioRaceVehicle4Sound", "AudioRaceVehicleHelicopterSound", "AudioRaceDangerLevelWarning" })
 			Sound(strName, 2, true);
 		foreach (string strName in new[] { "AudioRaceResultLost", "AudioRaceResultWon" })
 			Sound(strName, 4);
-		foreach (string strName in new[] { "AudioMenuButtonClick", "AudioMenuButtonClickSelect", "AudioRaceCheaterFriend", "AudioRaceCheaterNitro", "AudioRaceCheaterResources", "AudioRaceDangerLevelWarning", "AudioRaceVehicleJumpDown", "AudioRaceWeaponFired", "AudioRoadObjectAmmo", "AudioRoadObjectBike", "AudioRoadObjectBikeByBullet", "AudioRoadObjectCar", "AudioRoadObjectCarByBullet", "AudioRoadObjectCoin", "AudioRoadObjectFriend", "AudioRoadObjectFuel", "AudioRoadObjectHazard", "AudioRoadObjectHazardByBullet", "AudioRoadObjectNitro", "AudioRoadObjectShield" })
+		foreach (string strName in new[] { "AudioMenuButtonClick", "AudioMenuButtonClickSelect", "AudioRaceCheaterFriend", "AudioRaceCheaterNitro", "AudioRaceCheaterResources", "AudioRaceVehicleJumpDown", "AudioRaceWeaponFired", "AudioRoadObjectAmmo", "AudioRoadObjectBike", "AudioRoadObjectBikeByBullet", "AudioRoadObjectCar", "AudioRoadObjectCarByBullet", "AudioRoadObjectCoin", "AudioRoadObjectFriend", "AudioRoadObjectFuel", "AudioRoadObjectHazard", "AudioRoadObjectHazardByBullet", "AudioRoadObjectNitro", "AudioRoadObjectShield" })
 			Sound(strName, 0.5f);
 
 		new GameObject("GoogleAnalytics").AddComponent<GoogleAnalytics>();
