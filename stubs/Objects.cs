@@ -118,7 +118,7 @@ namespace UnityEngine
 		readonly List<Transform> children = new List<Transform>();
 		public Vector3 localPosition;
 		public Vector3 localScale = new Vector3(1, 1, 1);
-		public Quaternion rotation = Quaternion.Euler(0, 0, 0);
+		public Quaternion rotation;
 
 		// A child moves with its parent; the parents' rotation and scale are left out of its position.
 		public Vector3 position
@@ -247,7 +247,7 @@ namespace UnityEngine
 
 	public class Camera : Component
 	{
-		public float fieldOfView = 60;
+		const float fltFieldOfView = 60;
 
 		public static Camera main
 		{
@@ -260,7 +260,7 @@ namespace UnityEngine
 			}
 		}
 
-		float HalfHeight { get { return (float)System.Math.Tan(fieldOfView * System.Math.PI / 360); } }
+		float HalfHeight { get { return (float)System.Math.Tan(fltFieldOfView * System.Math.PI / 360); } }
 		float HalfWidth { get { return HalfHeight * Screen.width / Screen.height; } }
 
 		// The camera looks along +z: a screen point maps to the ray through the matching point of its view.

@@ -17,7 +17,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public override string ToString() { return string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z); }
 	}
 
 	public struct Quaternion
@@ -93,7 +92,7 @@ namespace UnityEngine
 	}
 
 	public enum KeyCode { Escape, LeftArrow, RightArrow, UpArrow, DownArrow }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Ended, Canceled }
 	public enum FontStyle { Normal, Bold }
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight }
 	public enum ScreenOrientation { Unknown, Portrait }
