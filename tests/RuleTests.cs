@@ -61,11 +61,21 @@ public class RuleTests
 			: new[] { ApplicationManager.fltTrack2Lane1Vehicle1Speed, ApplicationManager.fltTrack2Lane2Vehicle1Speed, ApplicationManager.fltTrack2Lane3Vehicle1Speed, ApplicationManager.fltTrack2Lane4Vehicle1Speed };
 	}
 
+	// Each laying must give all four lanes their speed again.
+	static void Forget(int intTrack)
+	{
+		for (int intLane = 1; intLane <= 4; intLane++)
+			typeof(ApplicationManager).GetField("fltTrack" + intTrack + "Lane" + intLane + "Vehicle1Speed").SetValue(null, -1f);
+	}
+
 	[Fact]
 	public void SetTrackGivesEachLanesTrafficItsSpeed()
 	{
 		Play play = new Play();
-		play.Do("wait 6", "click Button8");
+		play.Do("wait 6");
+		Forget(1);
+		Forget(2);
+		play.Do("click Button8");
 		Assert.Equal(new float[4], Speeds(1));
 		Assert.Equal(Enumerable.Range(1, 4).Select(l => Expected(2, l)), Speeds(2));
 		Assert.True(play.WaitUntil(() => ApplicationManager.intRaceState == 3, 4));
@@ -77,6 +87,7 @@ public class RuleTests
 				if ((intTrack == 1 ? ApplicationManager.gobtrc1 : ApplicationManager.gobtrc2).transform.position.z == 36)
 				{
 					Assert.Equal(Enumerable.Range(1, 4).Select(l => Expected(intTrack, l)), Speeds(intTrack));
+					Forget(intTrack);
 					intLaid++;
 				}
 		}
