@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class RacingScene
 {
-	public static readonly float[] fltLaneX = { 0, -4.5f, -1.5f, 1.5f, 4.5f };
+	static readonly float[] fltLaneX = { 0, -4.5f, -1.5f, 1.5f, 4.5f };
 
 	static GameObject Make(string strName, Transform parent, Vector3 vc3Position, Vector3 vc3Scale, bool blnRenderer, bool blnCollider, string strTag = "Untagged")
 	{

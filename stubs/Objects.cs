@@ -142,7 +142,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Vector3 lossyScale
+		internal Vector3 lossyScale
 		{
 			get
 			{
@@ -206,7 +206,7 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool useGravity = true;
-		public Vector3 velocity;
+		internal Vector3 velocity;
 
 		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
 		public void AddForce(Vector3 force) { velocity = velocity + force; }
