@@ -1,8 +1,10 @@
 // The host's part that Unity plays for the game: it builds the scene, runs the frames (50 a second of game
 // time) and turns a player's commands into input. It prints what the game shows after each command.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 
 public class Host
@@ -131,6 +133,24 @@ public class Host
 			ApplicationManager.intGameState, ApplicationManager.intRaceState, ApplicationManager.fltSpeed, ApplicationManager.intDistance,
 			ApplicationManager.intTrackLength, ApplicationManager.fltTime, ApplicationManager.fltTrackLengthTime, ApplicationManager.intFuel,
 			ApplicationManager.intShield, ApplicationManager.intAmmo, ApplicationManager.intMoney, ApplicationManager.fltNitroTimer,
-			ApplicationManager.blnFriendIsActive ? "on" : "off"));
+			ApplicationManager.blnFriendIsActive ? "on" : "off") + (ApplicationManager.intGameState == 7 ? string.Format(CultureInfo.InvariantCulture,
+			", car x {0:0.0} y {1:0.0}", ApplicationManager.gobVehicle.transform.position.x, ApplicationManager.gobVehicle.transform.position.y - ApplicationManager.fltVehicleY) : ""));
+		if (ApplicationManager.intGameState == 7)
+			output.WriteLine("  ahead: " + Ahead());
+	}
+
+	// The road objects shown within 40 ahead of the car, nearest first.
+	static string Ahead()
+	{
+		List<KeyValuePair<float, string>> objects = new List<KeyValuePair<float, string>>();
+		for (int intTrack = 1; intTrack <= 2; intTrack++)
+			foreach (Transform o in GameObject.Find("Track" + intTrack).transform)
+			{
+				float fltAhead = o.position.z - ApplicationManager.gobVehicle.transform.position.z;
+				bool blnShown = o.renderer != null ? o.renderer.enabled : o.Cast<Transform>().Any(p => p.renderer.enabled);
+				if (blnShown && fltAhead >= 0 && fltAhead <= 40)
+					objects.Add(new KeyValuePair<float, string>(fltAhead, o.gameObject.name.Substring(("Track" + intTrack).Length) + " " + Math.Round(fltAhead)));
+			}
+		return string.Join(", ", objects.OrderBy(o => o.Key).Select(o => o.Value));
 	}
 }
