@@ -1,7 +1,6 @@
 // The host's part that Unity plays for the game: it builds the scene, runs the frames (50 a second of game
 // time) and turns a player's commands into input. It prints what the game shows after each command.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -128,29 +127,30 @@ public class Host
 				strButtons += (i == 1 ? "" : ", ") + i + " " + Texture("Button" + i);
 		output.WriteLine("  buttons: " + strButtons);
 		output.WriteLine("  labels: " + string.Join(" | ", GUI.labels));
-		output.WriteLine(string.Format(CultureInfo.InvariantCulture,
+		output.Write(string.Format(CultureInfo.InvariantCulture,
 			"  race: game {0}, race {1}, speed {2:0}, distance {3} of {4}, time {5:0.0} of {6:0.0}, fuel {7}, shield {8}, ammo {9}, money {10}, nitro {11:0.0}, friend {12}",
 			ApplicationManager.intGameState, ApplicationManager.intRaceState, ApplicationManager.fltSpeed, ApplicationManager.intDistance,
 			ApplicationManager.intTrackLength, ApplicationManager.fltTime, ApplicationManager.fltTrackLengthTime, ApplicationManager.intFuel,
 			ApplicationManager.intShield, ApplicationManager.intAmmo, ApplicationManager.intMoney, ApplicationManager.fltNitroTimer,
-			ApplicationManager.blnFriendIsActive ? "on" : "off") + (ApplicationManager.intGameState == 7 ? string.Format(CultureInfo.InvariantCulture,
-			", car x {0:0.0} y {1:0.0}", ApplicationManager.gobVehicle.transform.position.x, ApplicationManager.gobVehicle.transform.position.y - ApplicationManager.fltVehicleY) : ""));
+			ApplicationManager.blnFriendIsActive ? "on" : "off"));
 		if (ApplicationManager.intGameState == 7)
-			output.WriteLine("  ahead: " + Ahead());
+		{
+			Vector3 vc3Car = ApplicationManager.gobVehicle.transform.position;
+			output.Write(string.Format(CultureInfo.InvariantCulture, ", car x {0:0.0} y {1:0.0}", vc3Car.x, vc3Car.y - ApplicationManager.fltVehicleY));
+			output.Write(Environment.NewLine + "  ahead: " + Ahead(vc3Car.z));
+		}
+		output.WriteLine();
 	}
 
 	// The road objects shown within 40 ahead of the car, nearest first.
-	static string Ahead()
+	static string Ahead(float fltCarZ)
 	{
-		List<KeyValuePair<float, string>> objects = new List<KeyValuePair<float, string>>();
-		for (int intTrack = 1; intTrack <= 2; intTrack++)
-			foreach (Transform o in GameObject.Find("Track" + intTrack).transform)
-			{
-				float fltAhead = o.position.z - ApplicationManager.gobVehicle.transform.position.z;
-				bool blnShown = o.renderer != null ? o.renderer.enabled : o.Cast<Transform>().Any(p => p.renderer.enabled);
-				if (blnShown && fltAhead >= 0 && fltAhead <= 40)
-					objects.Add(new KeyValuePair<float, string>(fltAhead, o.gameObject.name.Substring(("Track" + intTrack).Length) + " " + Math.Round(fltAhead)));
-			}
-		return string.Join(", ", objects.OrderBy(o => o.Key).Select(o => o.Value));
+		return string.Join(", ",
+			from intTrack in new[] { 1, 2 }
+			from Transform o in GameObject.Find("Track" + intTrack).transform
+			let fltAhead = o.position.z - fltCarZ
+			where fltAhead >= 0 && fltAhead <= 40 && (o.renderer != null ? o.renderer.enabled : o.Cast<Transform>().Any(p => p.renderer.enabled))
+			orderby fltAhead
+			select o.gameObject.name.Substring(("Track" + intTrack).Length) + " " + Math.Round(fltAhead));
 	}
 }
