@@ -505,7 +505,7 @@ public partial class ApplicationManager : MonoBehaviour
 
                     gobaudioracevhcljdwnsnd.audio.Play();
 
-                    gobVehicle.transform.position += new Vector3(0, fltVehicleY, 0);
+                    gobVehicle.transform.position = new Vector3(gobVehicle.transform.position.x, fltVehicleY, gobVehicle.transform.position.z);
                 }
                 else
                 {

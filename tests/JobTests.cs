@@ -122,6 +122,7 @@ public class JobTests
 			Assert.Equal(1, ApplicationManager.intVehicleJump);
 			Assert.True(play.WaitUntil(() => Play.Car.position.y > fltGround + 1.5f, 1));
 			Assert.True(play.WaitUntil(() => ApplicationManager.intVehicleJump == 0, 2));
+			Assert.Equal(fltGround, Play.Car.position.y);
 		}
 		play.Do("press DownArrow", "click Button8", "swipe left");
 		Assert.Equal(7, ApplicationManager.intAmmo);
