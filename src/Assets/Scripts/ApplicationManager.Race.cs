@@ -883,14 +883,14 @@ public partial class ApplicationManager : MonoBehaviour
             if (intTrackNo == 1)
                 gobtrc1lne4ntr1.renderer.enabled = false;
             else
-                gobtrc1lne1ntr1.renderer.enabled = false;
+                gobtrc2lne1ntr1.renderer.enabled = false;
         }
         else
         {
             if (intTrackNo == 1)
                 gobtrc1lne4ntr1.renderer.enabled = true;
             else
-                gobtrc1lne1ntr1.renderer.enabled = true;
+                gobtrc2lne1ntr1.renderer.enabled = true;
         }
 
         if (blnSetFriend == false)
@@ -898,14 +898,14 @@ public partial class ApplicationManager : MonoBehaviour
             if (intTrackNo == 1)
                 gobtrc1lne1frn1.renderer.enabled = false;
             else
-                gobtrc1lne4frn1.renderer.enabled = false;
+                gobtrc2lne4frn1.renderer.enabled = false;
         }
         else
         {
             if (intTrackNo == 1)
                 gobtrc1lne1frn1.renderer.enabled = true;
             else
-                gobtrc1lne4frn1.renderer.enabled = true;
+                gobtrc2lne4frn1.renderer.enabled = true;
         }
     }
 

@@ -383,10 +383,10 @@ public partial class ApplicationManager : MonoBehaviour {
 	public static GameObject gobmc;
 	
 	public static GameObject gobtrc1lne4ntr1;
-	public static GameObject gobtrc1lne1ntr1;
+	public static GameObject gobtrc2lne1ntr1;
 	
 	public static GameObject gobtrc1lne1frn1;
-	public static GameObject gobtrc1lne4frn1;
+	public static GameObject gobtrc2lne4frn1;
 	
 	public static GameObject gobaudiomenubackm;		
 	public static GameObject gobaudiomenubuttonc;	
