@@ -6,9 +6,7 @@ public partial class ApplicationManager : MonoBehaviour {
 	//FUNCTIONS
 	public static bool IsSoundPlaying(string strGameObjectName) {
 		//GameObject's sound playing or not
-		bool IsSoundPlaying;
-		IsSoundPlaying = GameObject.Find (strGameObjectName).audio.isPlaying;
-		return IsSoundPlaying;
+		return GameObject.Find (strGameObjectName).audio.isPlaying;
 	}
 	
 	public static void PlayWarningSound(bool blnTurnOn) {

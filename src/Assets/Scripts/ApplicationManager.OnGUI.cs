@@ -69,18 +69,18 @@ public partial class ApplicationManager : MonoBehaviour {
 				GUI.matrix = savedMatrix;
 				
 				//DIM AND LIVE MATERIALS
-				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterFuelTexturePosition.x, vc2SpeedoMeterFuelTexturePosition.y, fltSpeedoMeterFuelTextureWidth, fltSpeedoMeterFuelTextureHeight), SpeedoMeterFuelTexture, new Rect(-2.50f - ((float)(intFuel * 10 / intRechargeOfFuel) * 0.05f), 0, 0.5f, 1f), true);
+				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterFuelTexturePosition.x, vc2SpeedoMeterFuelTexturePosition.y, fltSpeedoMeterFuelTextureWidth, fltSpeedoMeterFuelTextureHeight), SpeedoMeterFuelTexture, new Rect(-2.50f - ((intFuel * 10 / intRechargeOfFuel) * 0.05f), 0, 0.5f, 1f), true);
 				
-				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterAmmoTexturePosition.x, vc2SpeedoMeterAmmoTexturePosition.y, fltSpeedoMeterAmmoTextureWidth, fltSpeedoMeterAmmoTextureHeight), SpeedoMeterAmmoTexture, new Rect(-2.50f - ((float)(intAmmo * 10 / intRechargeOfAmmo) * 0.05f), 0, 0.5f, 1f), true);
+				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterAmmoTexturePosition.x, vc2SpeedoMeterAmmoTexturePosition.y, fltSpeedoMeterAmmoTextureWidth, fltSpeedoMeterAmmoTextureHeight), SpeedoMeterAmmoTexture, new Rect(-2.50f - ((intAmmo * 10 / intRechargeOfAmmo) * 0.05f), 0, 0.5f, 1f), true);
 				
-				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterShieldTexturePosition.x, vc2SpeedoMeterShieldTexturePosition.y, fltSpeedoMeterShieldTextureWidth, fltSpeedoMeterShieldTextureHeight), SpeedoMeterShieldTexture, new Rect(-2.50f - ((float)(intShield * 10 / intRechargeOfShield) * 0.05f), 0, 0.5f, 1f), true);
+				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterShieldTexturePosition.x, vc2SpeedoMeterShieldTexturePosition.y, fltSpeedoMeterShieldTextureWidth, fltSpeedoMeterShieldTextureHeight), SpeedoMeterShieldTexture, new Rect(-2.50f - ((intShield * 10 / intRechargeOfShield) * 0.05f), 0, 0.5f, 1f), true);
 				
 				//DIM AND LIVE PROGRESS BAR
 				//Time Progress Bar
-				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterScoreProgressBarTimeTexturePosition.x, vc2SpeedoMeterScoreProgressBarTimeTexturePosition.y, fltSpeedoMeterScoreProgressBarTimeTextureWidth, fltSpeedoMeterScoreProgressBarDistanceTextureHeight), SpeedoMeterScoreProgressBarTimeTexture, new Rect(-2.50f - ((float)((int)(fltTime) * 100 / (int)(fltTrackLengthTime)) * 0.005f), 0, 0.5f, 1f), false);
+				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterScoreProgressBarTimeTexturePosition.x, vc2SpeedoMeterScoreProgressBarTimeTexturePosition.y, fltSpeedoMeterScoreProgressBarTimeTextureWidth, fltSpeedoMeterScoreProgressBarDistanceTextureHeight), SpeedoMeterScoreProgressBarTimeTexture, new Rect(-2.50f - (((int)(fltTime) * 100 / (int)(fltTrackLengthTime)) * 0.005f), 0, 0.5f, 1f), false);
 				
 				//Distance Progress Bar
-				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterScoreProgressBarDistanceTexturePosition.x, vc2SpeedoMeterScoreProgressBarDistanceTexturePosition.y, fltSpeedoMeterScoreProgressBarDistanceTextureWidth, fltSpeedoMeterScoreProgressBarDistanceTextureHeight), SpeedoMeterScoreProgressBarDistanceTexture, new Rect(-2.50f - ((float)(intDistance * 100 / intTrackLength) * 0.005f), 0, 0.5f, 1f), false);
+				GUI.DrawTextureWithTexCoords(new Rect(vc2SpeedoMeterScoreProgressBarDistanceTexturePosition.x, vc2SpeedoMeterScoreProgressBarDistanceTexturePosition.y, fltSpeedoMeterScoreProgressBarDistanceTextureWidth, fltSpeedoMeterScoreProgressBarDistanceTextureHeight), SpeedoMeterScoreProgressBarDistanceTexture, new Rect(-2.50f - ((intDistance * 100 / intTrackLength) * 0.005f), 0, 0.5f, 1f), false);
 				
 				
 				//BOTTOM PRIZE MONEY

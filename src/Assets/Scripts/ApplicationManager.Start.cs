@@ -58,9 +58,9 @@ public partial class ApplicationManager : MonoBehaviour
 		gobaudioraceresulo=GameObject.Find("AudioRaceResultLost").gameObject;
 		gobaudioraceresuwo=GameObject.Find("AudioRaceResultWon").gameObject;
 		gobaudioracevhcl1snd=GameObject.Find("AudioRaceVehicle1Sound").gameObject;
-		gobaudioracevhcl2snd=GameObject.Find("AudioRaceVehicle2Sound").gameObject;;
-		gobaudioracevhcl3snd=GameObject.Find("AudioRaceVehicle3Sound").gameObject;;
-		gobaudioracevhcl4snd=GameObject.Find("AudioRaceVehicle4Sound").gameObject;;
+		gobaudioracevhcl2snd=GameObject.Find("AudioRaceVehicle2Sound").gameObject;
+		gobaudioracevhcl3snd=GameObject.Find("AudioRaceVehicle3Sound").gameObject;
+		gobaudioracevhcl4snd=GameObject.Find("AudioRaceVehicle4Sound").gameObject;
 		gobaudioracevhclhlcsnd=GameObject.Find("AudioRaceVehicleHelicopterSound").gameObject;
 		gobaudioracevhcljdwnsnd=GameObject.Find("AudioRaceVehicleJumpDown").gameObject;
 		gobaudioraceweaponf=GameObject.Find("AudioRaceWeaponFired").gameObject;
@@ -96,7 +96,7 @@ public partial class ApplicationManager : MonoBehaviour
 		vc2PlayerNamePosition=new Vector2((Screen.width-(fltGridSize*7.5f))/2,(Screen.height-(fltGridSize*15.5f)));
 		fltPlayerNameWidth=fltGridSize*3.75f;
 		fltPlayerNameHeight=fltGridSize*2;
-		vc2PlayerMoneyPosition=new Vector2((float)(Screen.width/2),(Screen.height-(fltGridSize*15.5f)));
+		vc2PlayerMoneyPosition=new Vector2(Screen.width/2,(Screen.height-(fltGridSize*15.5f)));
 		fltPlayerMoneyWidth=fltGridSize*3.75f;
 		fltPlayerMoneyHeight=fltGridSize*2;
 		vc2MoneyWonPosition=new Vector2((Screen.width-(fltGridSize*7.5f))/2,(Screen.height-(fltGridSize*10.5f)));
@@ -122,11 +122,10 @@ public partial class ApplicationManager : MonoBehaviour
 		vc2SpeedoMeterDialTexturePosition=new Vector2((Screen.width-(fltGridSize*2))/2,(Screen.height-((Screen.height*0.18f)+((fltGridSize*2)+(fltGridSize*0.1f)))));
 		fltSpeedoMeterDialTextureWidth=fltGridSize*2;
 		fltSpeedoMeterDialTextureHeight=fltGridSize*2;		
-		vc2SpeedoMeterNeedleTexturePosition=new Vector2(0,0);;
+		vc2SpeedoMeterNeedleTexturePosition=new Vector2(0,0);
 		fltSpeedoMeterNeedleTextureWidth=fltSpeedoMeterDialTextureWidth/2;
 		fltSpeedoMeterNeedleTextureHeight=fltSpeedoMeterNeedleTextureWidth;
 		vc2SpeedoMeterDialTextureCenterPosition=new Vector2(vc2SpeedoMeterDialTexturePosition.x+(fltSpeedoMeterDialTextureWidth/2),vc2SpeedoMeterDialTexturePosition.y+(fltSpeedoMeterDialTextureHeight/2));
-		Matrix4x4 guiMatrix=GUI.matrix;
 		fltSpeedoMeterTopSpeed=fltVehicleTopSpeed*1.25f;
 		fltSpeedoMeterTopAngle=31;
 		fltSpeedoMeterStopAngle=-211;
