@@ -53,16 +53,16 @@ public partial class ApplicationManager : MonoBehaviour {
 				if(fltNitroTimer > 0) {
 					if(fltSpeed > fltVehicleTopSpeed) {
 						fltPercent = (fltSpeed - fltVehicleTopSpeed) / (fltVehicleTopSpeed * fltNitroPowerBoostX - fltVehicleTopSpeed);
-						fltAngle = Mathf.Lerp(-31.0f, 31.0f, fltPercent);
+						fltAngle = Mathf.Lerp(-31.0f, fltSpeedoMeterTopAngle, fltPercent);
 					}
 					else {
 						fltPercent = fltSpeed / fltVehicleTopSpeed;
-						fltAngle = Mathf.Lerp(-211.0f, -31.0f, fltPercent);
+						fltAngle = Mathf.Lerp(fltSpeedoMeterStopAngle, -31.0f, fltPercent);
 					}
 				}
 				else {
 					fltPercent = fltSpeed / fltVehicleTopSpeed;
-					fltAngle = Mathf.Lerp(-211.0f, -31.0f, fltPercent);
+					fltAngle = Mathf.Lerp(fltSpeedoMeterStopAngle, -31.0f, fltPercent);
 				}
 				GUIUtility.RotateAroundPivot(fltAngle, vc2SpeedoMeterDialTextureCenterPosition);
 				GUI.DrawTexture(new Rect(vc2SpeedoMeterDialTextureCenterPosition.x, vc2SpeedoMeterDialTextureCenterPosition.y - fltSpeedoMeterNeedleTextureHeight/2f, fltSpeedoMeterNeedleTextureWidth, fltSpeedoMeterNeedleTextureHeight), SpeedoMeterNeedleTexture);
