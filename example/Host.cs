@@ -41,6 +41,12 @@ public class Host
 		return (int)Math.Round(float.Parse(strSeconds, CultureInfo.InvariantCulture) / Engine.frameTime);
 	}
 
+	static bool IsNumber(string strWord)
+	{
+		float fltNumber;
+		return float.TryParse(strWord, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fltNumber);
+	}
+
 	// Where the object shows on the screen, or null where it is off screen.
 	public static Vector3? OnScreen(string strName)
 	{
@@ -57,7 +63,8 @@ public class Host
 		if (strWords.Length == 0)
 			return true;
 		KeyCode key;
-		if (strWords[0] == "wait" && strWords.Length == 2)
+		int intTouches;
+		if (strWords[0] == "wait" && strWords.Length == 2 && IsNumber(strWords[1]))
 			Frames(Seconds(strWords[1]));
 		else if (strWords[0] == "click" && strWords.Length == 2)
 		{
@@ -74,22 +81,22 @@ public class Host
 				Frames(1);
 			}
 		}
-		else if ((strWords[0] == "hold" && strWords.Length == 3 || strWords[0] == "press" && strWords.Length == 2) && Enum.TryParse(strWords[1], out key))
+		else if ((strWords[0] == "hold" && strWords.Length == 3 && IsNumber(strWords[2]) || strWords[0] == "press" && strWords.Length == 2) && Enum.TryParse(strWords[1], out key))
 		{
 			Input.keys.Add(key);
 			Frames(strWords[0] == "hold" ? Seconds(strWords[2]) : 1);
 			Input.keys.Remove(key);
 			Frames(1);
 		}
-		else if (strWords[0] == "tilt" && strWords.Length == 3)
+		else if (strWords[0] == "tilt" && strWords.Length == 3 && IsNumber(strWords[1]) && IsNumber(strWords[2]))
 		{
 			Input.acceleration = new Vector3(float.Parse(strWords[1], CultureInfo.InvariantCulture), 0, 0);
 			Frames(Seconds(strWords[2]));
 			Input.acceleration = new Vector3(0, 0, 0);
 		}
-		else if (strWords[0] == "touch" && strWords.Length == 2)
+		else if (strWords[0] == "touch" && strWords.Length == 2 && int.TryParse(strWords[1], out intTouches) && intTouches >= 0)
 		{
-			Touch[] touches = new Touch[int.Parse(strWords[1])];
+			Touch[] touches = new Touch[intTouches];
 			for (int i = 0; i < touches.Length; i++)
 				touches[i] = new Touch { fingerId = i, phase = TouchPhase.Began, position = new Vector2(Screen.width * (i + 1) / (touches.Length + 1), Screen.height / 2), tapCount = 1 };
 			Input.touches = touches;
