@@ -106,6 +106,13 @@ namespace UnityEngine
 		public static void Label(Rect position, string text) { labels.Add(text); }
 	}
 
+	// The stand-in sends OnGUI once a frame, as its repaint.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUIUtility
 	{
 		public static void RotateAroundPivot(float angle, Vector2 pivotPoint) { }

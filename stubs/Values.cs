@@ -93,6 +93,7 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape, LeftArrow, RightArrow, UpArrow, DownArrow }
 	public enum TouchPhase { Began, Ended, Canceled }
+	public enum EventType { Repaint }
 	public enum FontStyle { Normal, Bold }
 	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight }
 	public enum ScreenOrientation { Unknown, Portrait }

@@ -20,7 +20,9 @@ public partial class ApplicationManager : MonoBehaviour {
 				
 				//TOP MESSAGE LINE
 				if(fltMessageLineTimer < fltMessageLineTimerDuration) {
-					fltMessageLineTimer += Time.deltaTime;
+					if(Event.current.type == EventType.Repaint) {
+						fltMessageLineTimer += Time.deltaTime;
+					}
 					GUI.skin.label.fontSize = (int)(intSpeedoMeterScoreFontSize/1.8f);
 					GUI.skin.label.alignment = TextAnchor.UpperLeft;
 					

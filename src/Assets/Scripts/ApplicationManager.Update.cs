@@ -387,7 +387,7 @@ public partial class ApplicationManager : MonoBehaviour
                     }
                     else
                     {
-                        fltActualGobrdTextureOffsetYMovement = fltCurrentTextureOffsetY * gobrd.transform.localScale.y;
+                        fltActualGobrdTextureOffsetYMovement = (fltCurrentTextureOffsetY + 1 - fltLastTextureOffsetY) * gobrd.transform.localScale.y;
                     }
 
                     MoveTerrainObjects(fltActualGobrdTextureOffsetYMovement);
